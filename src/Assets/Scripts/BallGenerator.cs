@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class BallGenerator : MonoBehaviour
 {
+    public float force;
+    public GameObject ballPrefab;
+    public GameObject camera;
+    float cdTime;
     public BallGenerator()
     {
         force = 1000f;

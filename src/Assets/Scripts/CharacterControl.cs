@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class CharacterControl : MonoBehaviour
 {
+    Animator animator;
     public CharacterControl()
     {
     }

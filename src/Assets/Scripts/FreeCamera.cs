@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class FreeCamera : MonoBehaviour
 {
+    public float moveSpeed;
     public FreeCamera()
     {
         moveSpeed = 5f;
