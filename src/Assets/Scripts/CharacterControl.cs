@@ -3,9 +3,6 @@ using UnityEngine;
 public partial class CharacterControl : MonoBehaviour
 {
     Animator animator;
-    public CharacterControl()
-    {
-    }
     void Start()
     {
         animator = GetComponent<Animator>();
